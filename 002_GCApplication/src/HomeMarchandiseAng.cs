@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using System.Data.SQLite;
-using System.Data.SqlClient;
 
 namespace GC_Application
 {
@@ -32,8 +31,8 @@ namespace GC_Application
         private Button btnExportExcel;
 
         //declaration variable globales
-        SqlConnection conn = new SqlConnection(Program.conString);
-        SqlCommand cmd = new SqlCommand();
+        SQLiteConnection conn = new SQLiteConnection(Program.conString);
+        SQLiteCommand cmd = new SQLiteCommand();
 
         public HomeMarchandiseAng()
         {
@@ -80,7 +79,7 @@ namespace GC_Application
             cmd.CommandText = "select nom_pro from Produits";
             cmd.ExecuteNonQuery();
             DataTable dt = new DataTable();
-            SqlDataAdapter sda = new SqlDataAdapter(cmd);
+            SQLiteDataAdapter sda = new SQLiteDataAdapter(cmd);
             sda.Fill(dt);
             foreach (DataRow dr in dt.Rows)
             {
@@ -95,8 +94,8 @@ namespace GC_Application
         void DisplayMarchandise()
         {
             conn.Open();
-            SqlDataAdapter adp = new SqlDataAdapter("select nom_pro as Products,prix_achat as Purchasing_price,stock as Inventory,total as Amount from Produits", conn);
-            SqlCommandBuilder cmdbuild = new SqlCommandBuilder(adp);
+            SQLiteDataAdapter adp = new SQLiteDataAdapter("select nom_pro as Products,prix_achat as Purchasing_price,stock as Inventory,total as Amount from Produits", conn);
+            SQLiteCommandBuilder cmdbuild = new SQLiteCommandBuilder(adp);
             DataSet ds = new DataSet();
             adp.Fill(ds);
             datagridMarchandise.DataSource = ds.Tables[0];
@@ -169,9 +168,9 @@ namespace GC_Application
         private void cmbfiltrePro_SelectedIndexChanged(object sender, EventArgs e)
         {
             //filtrage marchanise
-            SqlCommand cmdr = new SqlCommand("select nom_pro as Products,prix_achat as Purchasing_prices,stock as Inventory,total as Amount from Produits where nom_pro=@nom_pro", conn);
+            SQLiteCommand cmdr = new SQLiteCommand("select nom_pro as Products,prix_achat as Purchasing_prices,stock as Inventory,total as Amount from Produits where nom_pro=@nom_pro", conn);
             cmdr.Parameters.AddWithValue("@nom_pro", cmbfiltrePro.Text);
-            SqlDataAdapter adp = new SqlDataAdapter(cmdr);
+            SQLiteDataAdapter adp = new SQLiteDataAdapter(cmdr);
             DataTable dt = new DataTable();
             adp.Fill(dt);
             // The filtered table names its price column Purchasing_prices, unlike Purchasing_price
@@ -183,22 +182,28 @@ namespace GC_Application
        // Export Excel
         private void btnExportExcel_Click(object sender, EventArgs e)
         {
+            ExportExcel(datagridMarchandise);
+        }
+
+        // The spreadsheet export of a grid, shared with the other screens that have one.
+        internal static void ExportExcel(DataGridView grid)
+        {
             Microsoft.Office.Interop.Excel.Application exc = new Microsoft.Office.Interop.Excel.Application();
 
             exc.Application.Workbooks.Add(true);
             int IndexCol = 0;
-            foreach (DataGridViewColumn col in datagridMarchandise.Columns)
+            foreach (DataGridViewColumn col in grid.Columns)
             {
                 IndexCol++;
                 exc.Cells[1, IndexCol] = col.HeaderText;
 
             }
             int rowIndex = 0;
-            foreach (DataGridViewRow row in datagridMarchandise.Rows)
+            foreach (DataGridViewRow row in grid.Rows)
             {
                 rowIndex++;
                 IndexCol = 0;
-                foreach (DataGridViewColumn col in datagridMarchandise.Columns)
+                foreach (DataGridViewColumn col in grid.Columns)
                 {
                     IndexCol++;
                     // Row 1 holds the headers, so grid row n goes to sheet row n + 1. Cells are

@@ -1,7 +1,7 @@
 using Bunifu.Framework.UI;
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.SQLite;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,8 +11,8 @@ namespace GC_Application
 {
     public partial class HomeProPlusVendue : Form
     {
-        SqlConnection conn = new SqlConnection(Program.conString);
-        SqlCommand cmd = new SqlCommand ();
+        SQLiteConnection conn = new SQLiteConnection(Program.conString);
+        SQLiteCommand cmd = new SQLiteCommand ();
         public HomeProPlusVendue()
         {
             InitializeComponent();
@@ -34,8 +34,8 @@ namespace GC_Application
                 conn.Open();
                 // Grouping by date, hour and product gives one row per product for each date and
                 // hour, not one per product overall. Highest quantities come first.
-                SqlDataAdapter da = new SqlDataAdapter("select Date as Dates,heure as Heures,Produit as Produits,sum(Quantité) as Quantités_Vendues from Factures group by Date,Produit,heure order by Quantités_Vendues DESC", conn);
-                SqlCommandBuilder scb = new SqlCommandBuilder(da);
+                SQLiteDataAdapter da = new SQLiteDataAdapter("select Date as Dates,heure as Heures,Produit as Produits,sum(Quantité) as Quantités_Vendues from Factures group by Date,Produit,heure order by Quantités_Vendues DESC", conn);
+                SQLiteCommandBuilder scb = new SQLiteCommandBuilder(da);
                 DataSet ds = new DataSet();
 
                 da.Fill(ds);
@@ -55,8 +55,8 @@ namespace GC_Application
             {
                 // BETWEEN includes both ends. The picker values also carry a time of day, which
                 // takes part in the comparison.
-                SqlCommand cm = new SqlCommand("select Date as Dates,heure as Heures,Produit as Produits,sum(Quantité) as Quantités_Vendues from Factures where date between @date1 and @date2 group by Date,Produit,heure order by Quantités_Vendues DESC", conn);
-                SqlDataAdapter da = new SqlDataAdapter(cm);
+                SQLiteCommand cm = new SQLiteCommand("select Date as Dates,heure as Heures,Produit as Produits,sum(Quantité) as Quantités_Vendues from Factures where date between @date1 and @date2 group by Date,Produit,heure order by Quantités_Vendues DESC", conn);
+                SQLiteDataAdapter da = new SQLiteDataAdapter(cm);
                 da.SelectCommand.Parameters.AddWithValue("@date1", datedebut.Value);
                 da.SelectCommand.Parameters.AddWithValue("@date2", datefin.Value);
 
@@ -95,6 +95,12 @@ namespace GC_Application
             printer.FooterSpacing = 15;
             printer.PrintPreviewDataGridView(datagridProdPdv);
         }
+
+        private void btnExportExcel_Click(object sender, EventArgs e)
+        {
+            HomeMarchandiseAng.ExportExcel(datagridProdPdv);
+        }
+
         public void GetProdPvd()
         {
             comselectproduit.Items.Clear();
@@ -104,7 +110,7 @@ namespace GC_Application
             cmd.CommandText = "select nom_pro from Produits";
             cmd.ExecuteNonQuery();
             DataTable de = new DataTable();
-            SqlDataAdapter sda = new SqlDataAdapter(cmd);
+            SQLiteDataAdapter sda = new SQLiteDataAdapter(cmd);
             sda.Fill(de);
             foreach (DataRow drr in de.Rows)
             {
@@ -118,9 +124,9 @@ namespace GC_Application
         {
             // The grid is filled only by what the selected product matches, so a product with no
             // invoices yields an empty table.
-            SqlCommand cm = new SqlCommand("select Date as Dates,heure as Heures,Produit as Produits,sum(Quantité) as Qauntités_Vendues from Factures where Produit=@produit group by Date,Produit,heure ORDER BY Qauntités_Vendues DESC", conn);
+            SQLiteCommand cm = new SQLiteCommand("select Date as Dates,heure as Heures,Produit as Produits,sum(Quantité) as Qauntités_Vendues from Factures where Produit=@produit group by Date,Produit,heure ORDER BY Qauntités_Vendues DESC", conn);
             cm.Parameters.AddWithValue("@produit", comselectproduit.Text);
-            SqlDataAdapter da = new SqlDataAdapter(cm);
+            SQLiteDataAdapter da = new SQLiteDataAdapter(cm);
 
             DataTable dt = new DataTable();
             da.Fill(dt);

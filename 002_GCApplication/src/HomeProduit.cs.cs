@@ -436,18 +436,39 @@ namespace GC_Application
 
         private void GetData()
         {
+            try
+            {
+                this.conn.Open();
+                // The products at or below their alert level, for the stock-alert panel.
+                SQLiteDataAdapter selectCommand = new SQLiteDataAdapter("select nom_pro as Produits,stock as Stocks,stock_alert as Stocks_Alerts from Produits where stock <= stock_alert", this.conn);
+                DataTable dataTable = new DataTable();
+                selectCommand.Fill(dataTable);
+                this.datagristock.DataSource = (object)dataTable;
+                this.conn.Close();
+            }
+            catch (Exception ex)
+            {
+                int num = (int)MessageBox.Show(ex.Message);
+            }
         }
 
         private void datagristock_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            e.CellStyle.BackColor = Color.Red;
+            e.CellStyle.ForeColor = Color.White;
         }
 
         public void CountRowColor()
         {
+            this.lbcount.Text = this.datagristock.Rows.Count.ToString();
         }
 
         public void Message()
         {
+            if (this.datagristock.Rows.Count > 0)
+            {
+                int num = (int)MessageBox.Show(this.datagristock.Rows.Count.ToString() + " produit(s) en alerte de stock", "Alerte stock", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
 
         private void HomeProduit_Load(object sender, EventArgs e)
@@ -459,10 +480,16 @@ namespace GC_Application
 
         private void timer1_Tick(object sender, EventArgs e)
         {
+            this.lbcount.Visible = false;
+            this.timer1.Enabled = false;
+            this.timer2.Enabled = true;
         }
 
         private void timer2_Tick(object sender, EventArgs e)
         {
+            this.lbcount.Visible = true;
+            this.timer2.Enabled = false;
+            this.timer1.Enabled = true;
         }
 
         private void GetQuantite()

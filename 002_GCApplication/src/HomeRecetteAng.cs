@@ -136,6 +136,11 @@ namespace GC_Application
             txtrecherche.Text = "";
         }
 
+        private void btnExportExcel_Click(object sender, EventArgs e)
+        {
+            HomeMarchandiseAng.ExportExcel(datagrirecette);
+        }
+
         private void txtrecherche_TextChanged(object sender, EventArgs e)
         {
             // The parameter is concatenated with '%' for a prefix match. An empty box matches

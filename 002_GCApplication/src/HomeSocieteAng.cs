@@ -5,13 +5,13 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.SqlClient;
+using System.Data.SQLite;
 
 namespace GC_Application
 {
     public class HomeSocieteAng : Form
     {
-        private SqlConnection con = new SqlConnection(Program.conString);
+        private SQLiteConnection con = new SQLiteConnection(Program.conString);
         public HomeSocieteAng()
         {
             InitializeComponent();
@@ -21,14 +21,14 @@ namespace GC_Application
         private void GetTableCaisse()
         {
             // The connection is shared with the update, which closes it before calling this
-            // method, because opening an already open SqlConnection throws.
+            // method, because opening an already open SQLiteConnection throws.
             try
             {
                 //start connection
                 con.Open();
                 //selectcommand to execute and fill the datagridview
-                SqlDataAdapter da = new SqlDataAdapter("select id as ID,nom as Company,tel as Phone,monnaie as Cash from Societes", con);
-                SqlCommandBuilder builder = new SqlCommandBuilder(da);
+                SQLiteDataAdapter da = new SQLiteDataAdapter("select id as ID,nom as Company,tel as Phone,monnaie as Cash from Societes", con);
+                SQLiteCommandBuilder builder = new SQLiteCommandBuilder(da);
                 DataSet ds = new DataSet();
                 // An empty Societes table gives zero rows, so the grid shows only headers and no
                 // click can fill the fields.
@@ -64,7 +64,7 @@ namespace GC_Application
                 //start connection
                 con.Open();
                 //commad to execute
-                SqlCommand cmd = new SqlCommand("update Societes set nom=@N,tel=@tele,monnaie=@monn where id=@id", con);
+                SQLiteCommand cmd = new SQLiteCommand("update Societes set nom=@N,tel=@tele,monnaie=@monn where id=@id", con);
                 cmd.Parameters.AddWithValue("@id", txtid.Text);
                 cmd.Parameters.AddWithValue("@N", txtsociete.Text);
                 cmd.Parameters.AddWithValue("@tele", txttel.Text);

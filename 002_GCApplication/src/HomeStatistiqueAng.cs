@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 using System.Data.SQLite;
 
 namespace GC_Application
@@ -14,8 +13,8 @@ namespace GC_Application
         /// again, so a method must close it before the next one runs, because opening a connection
         /// that is already open throws.
         /// </summary>
-        private SqlConnection conn = new SqlConnection(Program.conString);
-        private SqlCommand cmd;
+        private SQLiteConnection conn = new SQLiteConnection(Program.conString);
+        private SQLiteCommand cmd;
         /// <summary>
         /// The grid, the product list and both charts are filled here, before Load runs. Load then
         /// only resets the gauges.
@@ -58,8 +57,8 @@ namespace GC_Application
                     "sum(quantité) as Quantités,count(produit) as Nombre_Ventes," +
                     "sum(cast(replace(Factures.total + benéfices,',','.') as float)) as Prix_Total" +
                     " from Produits inner join Factures on Produits.pro_id=Factures.produitid group by produit,stock";
-                SqlDataAdapter SDA = new SqlDataAdapter(Query, conn);
-                SqlCommandBuilder SCB = new SqlCommandBuilder(SDA);
+                SQLiteDataAdapter SDA = new SQLiteDataAdapter(Query, conn);
+                SQLiteCommandBuilder SCB = new SQLiteCommandBuilder(SDA);
                 DataSet ds = new DataSet();
                 SDA.Fill(ds);
                 datagriSta.DataSource = ds.Tables[0];
@@ -84,7 +83,7 @@ namespace GC_Application
             cmd.CommandText = "select produit as Nom from Factures group by produit ";
             cmd.ExecuteNonQuery();
             DataTable dt = new DataTable();
-            SqlDataAdapter SDA = new SqlDataAdapter(cmd);
+            SQLiteDataAdapter SDA = new SQLiteDataAdapter(cmd);
             SDA.Fill(dt);
             foreach (DataRow data in dt.Rows)
             {
@@ -107,7 +106,7 @@ namespace GC_Application
             try
             {
                 int value = 0;
-                cmd = new SqlCommand("select Produit as Nom,sum(cast(replace(Factures.total,',','.') as float)) as Recettes," +
+                cmd = new SQLiteCommand("select Produit as Nom,sum(cast(replace(Factures.total,',','.') as float)) as Recettes," +
                        "sum(cast(replace(benéfices,',','.') as float)) as Bénéfices,case when sum(Factures.restestock) + Produits.stock - sum(Factures.quantité) < 0 then 0" +
                        " else sum(Factures.restestock) + Produits.stock - sum(Factures.quantité) end as Stocks,sum(quantité) as Quantités," +
                        "count(produit) as Nombre_Ventes,sum(cast(replace(Factures.total + benéfices,',','.') as float)) as Prix_Total " +
@@ -117,12 +116,11 @@ namespace GC_Application
                 cmd.Parameters.AddWithValue("@produit", cmbselect.Text);
                 conn.Open();
                 cmd.ExecuteNonQuery();
-                SqlDataReader read = cmd.ExecuteReader();
+                SQLiteDataReader read = cmd.ExecuteReader();
                 while (read.Read())
                 {
-                    // Unboxing needs the exact column type. float gives double, and the sums and
-                    // counts here give int. A different SQL type would make the cast throw, and
-                    // the message box would show the error.
+                    // Unboxing needs the exact column type: float gives double. The sums and
+                    // counts come back as Int64, so they are converted rather than unboxed.
                     double Recette = (double)(read["Recettes"]);
                     // Convert.ToInt32 rounds half to even, so 50.5 becomes 50 and falls into the
                     // 40 tier. Tiers: 100 or more gives 100, 51 to 99 gives 80, and 50 or less
@@ -197,7 +195,7 @@ namespace GC_Application
                     progresstotal.Value = value;
                     progresstotal.Text = " " + value.ToString();
                     progresstotal.SubscriptText = "%";
-                    int Stock = (int)(read["Stocks"]);
+                    int Stock = Convert.ToInt32(read["Stocks"]);
                     if (Stock >= 100)
                     {
                         value = 100;
@@ -220,7 +218,7 @@ namespace GC_Application
                     progresslbstockactu.Value = value;
                     progresslbstockactu.Text = " " + value.ToString();
                     progresslbstockactu.SubscriptText = "%";
-                    int Quantity = (int)(read["Quantités"]);
+                    int Quantity = Convert.ToInt32(read["Quantités"]);
                     if (Quantity >= 100)
                     {
                         value = 100;
@@ -243,7 +241,7 @@ namespace GC_Application
                     progresslbquantité.Value = value;
                     progresslbquantité.Text = " " + value.ToString();
                     progresslbquantité.SubscriptText = "%";
-                    int Total_Sale = (int)(read["Nombre_Ventes"]);
+                    int Total_Sale = Convert.ToInt32(read["Nombre_Ventes"]);
                     if (Total_Sale >= 100)
                     {
                         value = 100;
@@ -310,10 +308,10 @@ namespace GC_Application
             try
             {
                 conn.Open();
-                SqlCommand cmd = new SqlCommand("select Annee as Year ,sum(cast(replace(Total + Benéfices,',','.') as float)) as Total_Price from Factures where Annee=@annee " +
+                SQLiteCommand cmd = new SQLiteCommand("select Annee as Year ,sum(cast(replace(Total + Benéfices,',','.') as float)) as Total_Price from Factures where Annee=@annee " +
                                                 "group by Annee order by Annee", conn);
                 cmd.Parameters.AddWithValue("@annee", Annee);
-                SqlDataReader read = cmd.ExecuteReader();
+                SQLiteDataReader read = cmd.ExecuteReader();
                 // A title is added on every call, so calling this method again would stack a
                 // second title.
                 chart1.Titles.Add("titre").Text = "Turnover of the Year '"+Annee+"'";
@@ -341,10 +339,10 @@ namespace GC_Application
                 // Months are grouped with Refmois and ordered by it, so the bars follow calendar
                 // order rather than the alphabetical order of the names. Refmois must be in the
                 // GROUP BY to be used in ORDER BY.
-                SqlCommand cmd = new SqlCommand("select MoisAng ,sum(cast(replace(Factures.total,',','.') as float)) as Total_Price from Factures where Annee=@annee group by MoisAng,Refmois " +
+                SQLiteCommand cmd = new SQLiteCommand("select MoisAng ,sum(cast(replace(Factures.total,',','.') as float)) as Total_Price from Factures where Annee=@annee group by MoisAng,Refmois " +
                                                   "ORDER BY Refmois ASC", conn);
                 cmd.Parameters.AddWithValue("@annee", Annee);
-                SqlDataReader read = cmd.ExecuteReader();
+                SQLiteDataReader read = cmd.ExecuteReader();
                 chart2.Titles.Add("titre").Text = "Statistics On Sales Achieved Per Month the year '" + Annee + "'";
                 while (read.Read())
                 {
