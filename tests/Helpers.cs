@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -15,6 +16,7 @@ sealed class Dialogs : IDisposable
 {
     public readonly List<string> Captions = new List<string>();
     public readonly List<Form> Forms = new List<Form>();
+    public readonly List<int> PreviewPages = new List<int>();
     private readonly Timer timer = new Timer { Interval = 50 };
     private readonly DialogResult answer;
 
@@ -27,6 +29,13 @@ sealed class Dialogs : IDisposable
             {
                 Forms.Add(form);
                 Captions.Add(form.Text);
+                if (form is PrintPreviewDialog preview)
+                {
+                    PreviewPrintController pages = new PreviewPrintController();
+                    preview.Document.PrintController = pages;
+                    preview.Document.Print();
+                    PreviewPages.Add(pages.GetPreviewPageInfo().Length);
+                }
                 form.DialogResult = answer;
             }
         };
@@ -57,16 +66,31 @@ static class Ui
     }
 }
 
-// A fresh database made from the program's schema, for each test class.
+// A fresh database made from the program's schema, and a working folder of its own, for each test.
 public abstract class DatabaseTest : IDisposable
 {
-    protected readonly string file = Path.Combine(Path.GetTempPath(), "gc-" + Guid.NewGuid().ToString("N") + ".db");
+    protected readonly string folder = Path.Combine(Path.GetTempPath(), "gc-" + Guid.NewGuid().ToString("N"));
+    private readonly string before = Environment.CurrentDirectory;
 
     protected DatabaseTest()
     {
-        Program.conString = "Data Source=" + file;
+        Directory.CreateDirectory(folder);
+        Environment.CurrentDirectory = folder;
+        Program.conString = "Data Source=" + Path.Combine(folder, "test.db");
         Program.CreateDatabase();
         HomeCaisse.devise = "GNF";
+    }
+
+    // Products and invoices as the till would have put them in.
+    protected void Sales()
+    {
+        string year = DateTime.Now.ToString("yyyy");
+        Scalar("insert into Produits(code_barre,nom_pro,nom_cat,prix_achat,prix_vente,stock,stock_alert,cat_id,total) values"
+            + "('111','Riz','Alimentation',10,12,10,2,1,100),('222','Sucre','Alimentation',2,3,10,2,1,20)");
+        Scalar("insert into Factures values ('2026-12-01','10:00','Riz',1,3,'30,50','6,00',0,@p0,'December',12),"
+            + "('2026-12-01','10:00','Riz',1,2,'20,00','4,00',0,@p0,'December',12),"
+            + "('2026-12-05','11:00','Sucre',2,1,'3,00','1,00',0,@p0,'December',12),"
+            + "('2026-11-20','09:00','Riz',1,4,'40,00','8,00',0,@p0,'November',11)", year);
     }
 
     protected object Scalar(string sql, params object[] values)
@@ -83,7 +107,8 @@ public abstract class DatabaseTest : IDisposable
 
     public void Dispose()
     {
+        Environment.CurrentDirectory = before;
         SQLiteConnection.ClearAllPools();
-        File.Delete(file);
+        Directory.Delete(folder, true);
     }
 }
