@@ -33,7 +33,13 @@ namespace DGVPrinterHelper
             using (PrintDocument document = new PrintDocument())
             using (PrintPreviewDialog preview = new PrintPreviewDialog { Document = document })
             {
-                document.BeginPrint += (s, e) => { nextRow = 0; page = 0; };
+                document.BeginPrint += (s, e) =>
+                {
+                    columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+                    rows = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && !r.IsNewRow).ToList();
+                    nextRow = 0;
+                    page = 0;
+                };
                 document.PrintPage += PrintPage;
                 preview.ShowDialog();
             }
@@ -41,8 +47,6 @@ namespace DGVPrinterHelper
 
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
-            columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
-            rows = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && !r.IsNewRow).ToList();
             page++;
             Graphics g = e.Graphics;
             Rectangle m = e.MarginBounds;
