@@ -210,8 +210,10 @@ public class StartTests : DatabaseTest
                 buttons[i].PerformClick();
                 Form screen = page.Controls.OfType<Form>().Single();
                 Assert.IsType(screens[i], screen);
-                Assert.True(screen.Visible && !screen.TopLevel && screen.Dock == DockStyle.Fill);
+                Assert.True(screen.Visible && !screen.TopLevel);
                 Assert.True(before == null || before.IsDisposed);
+                if (screen is HomeSocieteAng)
+                    Assert.True(Ui.Get<DataGridView>(screen, "datagrisociété").DisplayedRowCount(false) >= 1);
             }
             buttons[6].PerformClick();
             Assert.Equal(new[] { "HomeAbonnementCon1" }, dialogs.Captions);

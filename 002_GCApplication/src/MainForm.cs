@@ -8,7 +8,7 @@ namespace GC_Application
     // The main window: one button per screen; each screen opens in the page panel.
     public class MainForm : Form
     {
-        private readonly Panel page = new Panel { Dock = DockStyle.Fill };
+        private readonly Panel page = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
         private readonly FlowLayoutPanel menu = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 190, FlowDirection = FlowDirection.TopDown, BackColor = Color.FromArgb(3, 34, 76) };
 
         public MainForm()
@@ -42,7 +42,7 @@ namespace GC_Application
             foreach (Control old in page.Controls.Cast<Control>().ToList())
                 old.Dispose();
             screen.TopLevel = false;
-            screen.Dock = DockStyle.Fill;
+            screen.Location = Point.Empty;
             page.Controls.Add(screen);
             screen.Show();
         }

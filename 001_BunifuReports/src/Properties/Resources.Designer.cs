@@ -59,8 +59,7 @@ namespace Bunifu.Reports.Properties {
         /// <summary>
         ///   Looks up a localized string similar to &lt;td class=MsoTable15Grid5DarkAccent1 style=&apos;padding:4pt 4pt 4pt 4pt;border:[GRID]&apos; bgcolor=&quot;[BG]&quot; border-color=&quot;[BG]&quot; valign=top&gt;&lt;font color=&quot;[FONT]&quot;&gt;&lt;p class=MsoNormal&gt;
         ///&lt;b&gt;&lt;span style=&apos;mso-bidi-font-weight:normal&apos;&gt;[name]&lt;/span&gt;&lt;/b &gt;
-        ///&lt;/p&gt;&lt;/font&gt;&lt;/td&gt;
-        ///&lt;/tr&gt;.
+        ///&lt;/p&gt;&lt;/font&gt;&lt;/td&gt;.
         /// </summary>
         internal static string header {
             get {
