@@ -76,8 +76,8 @@ public class ReportTests
 
         Assert.Contains("bgcolor=\"#010203\"", Cell(html, "PRODUCT&nbsp;NAME"));
         Assert.Contains("font-weight:normal'>PRICE<", html);
-        string headerRow = html.Substring(html.IndexOf("PRODUCT&nbsp;NAME"), html.IndexOf(">PRICE<") - html.IndexOf("PRODUCT&nbsp;NAME"));
-        Assert.DoesNotContain("</tr>", headerRow);
+        int firstHeader = html.IndexOf("PRODUCT&nbsp;NAME", StringComparison.Ordinal);
+        Assert.DoesNotContain("</tr>", html.Substring(firstHeader, html.IndexOf(">PRICE<", StringComparison.Ordinal) - firstHeader));
         Assert.DoesNotContain("CODE", html);
         Assert.DoesNotContain("A&#8209;1", html);
         Assert.DoesNotContain("Hidden", html);
