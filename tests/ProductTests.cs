@@ -49,6 +49,13 @@ public class ProductTests : DatabaseTest
             Ui.Click(screen, "btnajouter_Click");
             Assert.Equal("ça existe", dialogs.Captions[2]);
             Assert.Equal(1L, Scalar("select count(*) from Produits"));
+
+            Ui.Get<TextBox>(screen, "txtrecherche1").Text = "Zz";
+            Fill(screen, "111", "Jus ter");
+            Ui.Get<PictureBox>(screen, "pimage").Image = new Bitmap(4, 4);
+            Ui.Click(screen, "btnajouter_Click");
+            Assert.Equal("ça existe", dialogs.Captions[3]);
+            Assert.Equal(1L, Scalar("select count(*) from Produits"));
         }
     }
 
@@ -61,6 +68,11 @@ public class ProductTests : DatabaseTest
         {
             screen.Show();
             DataGridView grid = Ui.Get<DataGridView>(screen, "datagridPro");
+            Fill(screen, "333", "Eau");
+            Ui.Click(screen, "btnmodifier_Click");
+            Ui.Click(screen, "btnRafraichir_Click");
+            Assert.Equal(new[] { "Modifier", "" }, dialogs.Captions);
+            Assert.Equal(1, grid.Rows.Count);
             Assert.IsType<DataGridViewImageColumn>(grid.Columns[7]);
             Ui.Call(screen, "datagridPro_CellClick", grid, new DataGridViewCellEventArgs(1, 0));
             Assert.Equal("333", Ui.Get<TextBox>(screen, "txtcodebarre").Text);
@@ -78,7 +90,7 @@ public class ProductTests : DatabaseTest
             Ui.Click(screen, "btnsupprimer_Click");
             Assert.Equal(0L, Scalar("select count(*) from Produits"));
             Assert.Equal(0, grid.Rows.Count);
-            Assert.Equal(new[] { "Modifier", "Modifier", "Supprimer", "Supprimer" }, dialogs.Captions);
+            Assert.Equal(new[] { "Modifier", "", "Modifier", "Modifier", "Supprimer", "Supprimer" }, dialogs.Captions);
         }
     }
 
@@ -112,7 +124,7 @@ public class ProductTests : DatabaseTest
             stock.Text = "8";
             Assert.Equal("100", Ui.Get<TextBox>(screen, "txttotal").Text);
             stock.Text = "8.5";
-            Assert.Equal("100", Ui.Get<TextBox>(screen, "txttotal").Text);
+            Assert.Equal("", Ui.Get<TextBox>(screen, "txttotal").Text);
         }
     }
 

@@ -66,6 +66,7 @@ public class ReportTests
         grid.Rows.Add("Hidden", "1", "H-3");
         grid.Rows.Add("Total", "n/a", "T-4");
         grid.Rows.Add("Plums", "7", "P-5");
+        grid.Rows.Add("Dates", "14/12/2026", "D-6");
         grid.Rows[2].Visible = false;
         grid.Rows[3].Tag = "header";
         grid.Rows[4].Tag = "ROW1";
@@ -89,6 +90,7 @@ public class ReportTests
         Assert.Contains("bgcolor=\"#010203\"", Cell(html, "Total"));
         Assert.Contains("<b><span style='mso-bidi-font-weight:normal'>n/a</span>", html);
         Assert.Contains("bgcolor=\"#E5E5E5\"", Cell(html, "Plums"));
+        Assert.Contains("align=right", Cell(html, "14/12/2026"));
     }
 
     [Fact]
@@ -198,7 +200,7 @@ public class ReportTests
     {
         public int Width { get; set; } = 3;
         public int Zero { get; set; }
-        public string Label { get; set; } = "x";
+        public string Label { get; set; } = "x\"y";
         public string Empty { get; set; } = "";
         public bool Show { get; set; } = true;
         public List<double> Values { get; set; } = new List<double> { 1, 2.5 };
@@ -211,15 +213,17 @@ public class ReportTests
     [Fact]
     public void JsSify_writes_values_and_objects_as_javascript()
     {
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
         Assert.Equal("", Common.JsSify(null));
         Assert.Equal("1.5", Common.JsSify(1.5));
-        Assert.Equal("True", Common.JsSify(true));
+        Assert.Equal("true", Common.JsSify(true));
         Assert.Equal("\"a\"", Common.JsSify("a"));
+        Assert.Equal("\"say \\\"hi\\\"\\n\"", Common.JsSify("say \"hi\"\n"));
         Assert.Equal("3", Common.JsSify(3));
         Assert.Equal("\"rgba(1,2,3,0.5)\"", Common.JsSify(Color.FromArgb(128, 1, 2, 3)));
         Assert.Equal("\n  \"a\", \"b\"", Common.JsSify(new[] { "a", "b" }));
-        Assert.Equal("\n { 'x':1,'y': 2  }", Common.JsSify(new PointF(1, 2)));
-        Assert.Equal("{\n  \"width\": 3,\n  \"label\": \"x\",\n  \"show\": true,\n  \"values\": [1, 2.5],"
+        Assert.Equal("\n { 'x':1.5,'y': 2  }", Common.JsSify(new PointF(1.5f, 2)));
+        Assert.Equal("{\n  \"width\": 3,\n  \"label\": \"x\\\"y\",\n  \"show\": true,\n  \"values\": [1, 2.5],"
             + "\n  \"colors\":\"rgba(255,0,0,1.0)\",\n  \"names\": [\"a\", \"b\"],\n  \"align\": \"center\","
             + "\n  \"back\": \"rgba(1,2,3,0.5)\"\n}", Common.JsSify(new Options()));
     }

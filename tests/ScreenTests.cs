@@ -30,7 +30,7 @@ public class GoodsTests : DatabaseTest
             Ui.Click(screen, "btnImpri_Click");
             Assert.Equal(new[] { 1 }, dialogs.PreviewPages);
             Ui.Click(screen, "btnExportExcel_Click");
-            Assert.Equal(new[] { "Products,Purchasing_prices,Inventory,Amount", "Sucre,2,10,20" }, File.ReadAllLines("Book1.csv"));
+            Assert.Equal(new[] { "Products,Purchasing_price,Inventory,Amount", "Sucre,2,10,20" }, File.ReadAllLines("Book1.csv"));
 
             Ui.Click(screen, "btnRafraich_Click");
             Assert.Equal(2, grid.Rows.Count);
@@ -159,12 +159,21 @@ public class StatisticsTests : DatabaseTest
             Assert.Equal(80, gauge.Value);
             Assert.Equal(" 80", gauge.Text);
             Assert.Equal("%", gauge.SubscriptText);
+            Assert.Equal("GNF 108.5", Ui.Get<Label>(screen, "lbtotalprix1").Text);
+            Assert.Equal(108.5, Ui.Get<DataGridView>(screen, "datagriSta").Rows[0].Cells["Prix_Total"].Value);
+            foreach (string small in new[] { "progressbenefice", "progresslbstockactu", "progresslbquantité", "progresslbtotalvente" })
+                Assert.Equal(40, Ui.Get<CircularProgressBar.CircularProgressBar>(screen, small).Value);
 
             DataPoint year = Ui.Get<Chart>(screen, "chart1").Series["Year"].Points.Single();
             Assert.Equal(DateTime.Now.ToString("yyyy"), year.XValue);
-            Assert.Equal(112.0, year.YValue);
+            Assert.Equal(112.5, year.YValue);
             Assert.Equal(new object[] { "November", "December" }, Ui.Get<Chart>(screen, "chart2").Series["Month"].Points.Select(p => p.XValue));
             Assert.Equal(new[] { 40.0, 53.5 }, Ui.Get<Chart>(screen, "chart2").Series["Month"].Points.Select(p => p.YValue));
+
+            Scalar("insert into Factures values ('2026-12-06','12:00','Sucre',2,1,'40,00','30,00',0,'2026','December',12)");
+            Ui.Get<ComboBox>(screen, "cmbselect").SelectedItem = "Sucre";
+            Assert.Equal(40, gauge.Value);
+            Assert.Equal(80, Ui.Get<CircularProgressBar.CircularProgressBar>(screen, "progresstotal").Value);
 
             Ui.Click(screen, "btnRafraich_Click");
             Assert.Equal(0, gauge.Value);

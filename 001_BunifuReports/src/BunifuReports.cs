@@ -49,9 +49,11 @@ namespace Bunifu.Reports
         }
         public void AddControl(Control control, string props = "", string Target = null)
         {
-            Bitmap b = new Bitmap(control.Width, control.Height);
-            control.DrawToBitmap(b, new Rectangle(0, 0, b.Width, b.Height));
-            AddImage((Image)b, props, Target);
+            using (Bitmap b = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(b, new Rectangle(0, 0, b.Width, b.Height));
+                AddImage((Image)b, props, Target);
+            }
         }
         #region Creation
         public BunifuReports(System.ComponentModel.IContainer container)
@@ -183,7 +185,7 @@ namespace Bunifu.Reports
             rows[1] = loopdata.Replace("[GRID]", ColorToHex(AlternativeRowGridColor)).Replace("[BG]", ColorToHex(AlternativeRowBackgroundColor)).Replace("[FONT]", ColorToHex(RowDefaultFontColor));
             rowsRA[0] = loopdata.Replace("[GRID]", ColorToHex(RowDefaultGridColor)).Replace("[BG]", ColorToHex(RowDefaultBackgroudColor)).Replace("[FONT]", ColorToHex(RowDefaultFontColor)).Replace("valign=top", "valign=top align=right");
             rowsRA[1] = loopdata.Replace("[GRID]", ColorToHex(AlternativeRowGridColor)).Replace("[BG]", ColorToHex(AlternativeRowBackgroundColor)).Replace("[FONT]", ColorToHex(RowDefaultFontColor)).Replace("valign=top", "valign=top align=right");
-            header = header.Replace("[GRID]", ColorToHex(HeaderGridColor)).Replace("[BG]", ColorToHex(HeaderBackgroundColor)).Replace("[FONT]", ColorToHex(HeaderFontColor));
+            header = Resources.header.Replace("[GRID]", ColorToHex(HeaderGridColor)).Replace("[BG]", ColorToHex(HeaderBackgroundColor)).Replace("[FONT]", ColorToHex(HeaderFontColor));
             headerRA = header.Replace("valign=top", "valign=top align=right");
 
             string final = "<thead> <tr>";
@@ -192,12 +194,12 @@ namespace Bunifu.Reports
                 if (data.Columns[c].Visible)
                     final += header.Replace("[name]", data.Columns[c].HeaderText.ToUpper().Replace("_", "&nbsp;").Replace(" ", "&nbsp;").Replace("&NBSP;", "&nbsp;").Replace("-", "&#8209;"));
             }
-            final += "</thead></tr>";
+            final += "</tr></thead><tbody>";
             for (int r = 0; r < data.Rows.Count; r++)
             {
                 if (data.Rows[r].Visible)
                 {
-                    final += "<tbody><tr>";
+                    final += "<tr>";
                     for (int c = 0; c < data.Columns.Count; c++)
                     {
                         string currentrow = rows[GetROw(r)];
@@ -269,10 +271,10 @@ namespace Bunifu.Reports
                             }
                         }
                     }
-                    final += "</tbody></tr>";
+                    final += "</tr>";
                 }
             }
-            return "<table " + tableProps + " class=MsoTable15Grid5DarkAccent1 style='border-collapse:collapse'>" + final + "</table>";
+            return "<table " + tableProps + " class=MsoTable15Grid5DarkAccent1 style='border-collapse:collapse'>" + final + "</tbody></table>";
         }
         public string GetDatatableHTML(DataTable data, string tableProps = "")
         {
@@ -283,7 +285,7 @@ namespace Bunifu.Reports
             rows[1] = loopdata.Replace("[GRID]", ColorToHex(AlternativeRowGridColor)).Replace("[BG]", ColorToHex(AlternativeRowBackgroundColor)).Replace("[FONT]", ColorToHex(RowDefaultFontColor));
             rowsRA[0] = loopdata.Replace("[GRID]", ColorToHex(RowDefaultGridColor)).Replace("[BG]", ColorToHex(RowDefaultBackgroudColor)).Replace("[FONT]", ColorToHex(RowDefaultFontColor)).Replace("valign=top", "valign=top align=right");
             rowsRA[1] = loopdata.Replace("[GRID]", ColorToHex(AlternativeRowGridColor)).Replace("[BG]", ColorToHex(AlternativeRowBackgroundColor)).Replace("[FONT]", ColorToHex(RowDefaultFontColor)).Replace("valign=top", "valign=top align=right");
-            header = header.Replace("[GRID]", ColorToHex(HeaderGridColor)).Replace("[BG]", ColorToHex(HeaderBackgroundColor)).Replace("[FONT]", ColorToHex(HeaderFontColor));
+            header = Resources.header.Replace("[GRID]", ColorToHex(HeaderGridColor)).Replace("[BG]", ColorToHex(HeaderBackgroundColor)).Replace("[FONT]", ColorToHex(HeaderFontColor));
             headerRA = header.Replace("valign=top", "valign=top align=right");
 
             string final = "<thead> <tr>";
@@ -293,13 +295,13 @@ namespace Bunifu.Reports
             for (int c = 0; c < data.Columns.Count; c++)
                 final += header.Replace("[name]", data.Columns[c].ColumnName.ToUpper().Replace("_", "&nbsp;").Replace(" ", "&nbsp;").Replace("&NBSP;", "&nbsp;").Replace("-", "&#8209;"));
 
-            final += "</thead></tr>";
+            final += "</tr></thead><tbody>";
 
 
             for (int r = 0; r < data.Rows.Count; r++)
             {
 
-                final += "<tbody><tr>";
+                final += "<tr>";
                 for (int c = 0; c < data.Columns.Count; c++)
                 {
                     string currentrow = rows[GetROw(r)];
@@ -320,15 +322,15 @@ namespace Bunifu.Reports
                         final += currentrow.Replace("[name]", "");
                     }
                 }
-                final += "</tbody></tr>";
+                final += "</tr>";
 
             }
-            return "<table " + tableProps + " class=MsoTable15Grid5DarkAccent1 style='border-collapse:collapse'>" + final + "</table>";
+            return "<table " + tableProps + " class=MsoTable15Grid5DarkAccent1 style='border-collapse:collapse'>" + final + "</tbody></table>";
         }
 
         string _Format(string data)
         {
-            string hello = data.Trim().ToLower().Replace(",", "").Replace("/", "").Replace("<b>", "").Replace("<i>", "").Replace("<h1>", "").Replace("<h2>", "").Replace("<h3>", "").Replace("<h4>", "").Replace("<h5>", "").Replace("<h6>", "").Trim();
+            string hello = data.Trim().ToLower().Replace(",", "").Replace("</", "<").Replace("<b>", "").Replace("<i>", "").Replace("<h1>", "").Replace("<h2>", "").Replace("<h3>", "").Replace("<h4>", "").Replace("<h5>", "").Replace("<h6>", "").Trim();
             try
             {
                 if ((double.Parse(hello) >= 0) || (double.Parse(hello) <= 0) || (double.Parse(hello) >= 0) || (double.Parse(hello) <= 0))
@@ -438,10 +440,12 @@ namespace Bunifu.Reports
             }
             if (File.Exists(ExeFile))
             {
-                Process foo = Process.Start(ExeFile, filename); 
-                if (WaitForExit)
+                using (Process foo = Process.Start(ExeFile, filename))
                 {
-                    foo.WaitForExit();
+                    if (WaitForExit)
+                    {
+                        foo.WaitForExit();
+                    }
                 }
             }
         }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Reflection;
+using System.Web;
 using System.Windows.Forms;
 
 namespace Bunifu.Reports
@@ -69,7 +71,7 @@ namespace Bunifu.Reports
 
         public static string GetAlfa(Color color)
         {
-            return ((decimal)color.A * 1 / 255).ToString("N1");
+            return ((decimal)color.A * 1 / 255).ToString("N1", CultureInfo.InvariantCulture);
         }
 
         public static String GetJsColor(Color color)
@@ -92,11 +94,11 @@ namespace Bunifu.Reports
             }
             if (CSitem.GetType() == typeof(System.Double) || CSitem.GetType() == typeof(System.Boolean))
             {
-                return String.Format("{0}", CSitem);
+                return CSitem is Boolean ? CSitem.ToString().ToLower() : ((Double)CSitem).ToString(CultureInfo.InvariantCulture);
             }
             else if (CSitem.GetType() == typeof(String))
             {
-                return String.Format("\"{0}\"", CSitem);
+                return HttpUtility.JavaScriptStringEncode((String)CSitem, true);
             }
             else if (CSitem.GetType() == typeof(System.Int32) || CSitem.GetType() == typeof(System.Double))
             {
@@ -124,7 +126,7 @@ namespace Bunifu.Reports
             }
             else if (CSitem.GetType() == typeof(System.Drawing.PointF))
             {
-                return "\n { 'x':" + ((PointF)CSitem).X + ",'y': " + ((PointF)CSitem).Y + "  }";
+                return "\n { 'x':" + ((PointF)CSitem).X.ToString(CultureInfo.InvariantCulture) + ",'y': " + ((PointF)CSitem).Y.ToString(CultureInfo.InvariantCulture) + "  }";
             }
             else
             {
@@ -255,7 +257,7 @@ namespace Bunifu.Reports
                         }
                         else if (propValue.GetType() == typeof(System.String) && ((String)propValue).Length > 0)
                         {
-                            json += "\n  \"" + propName + "\": \"" + (String)propValue + "\"" + proplast;
+                            json += "\n  \"" + propName + "\": " + HttpUtility.JavaScriptStringEncode((String)propValue, true) + proplast;
                         }
                         else if (propValue.GetType().IsEnum)
                         {

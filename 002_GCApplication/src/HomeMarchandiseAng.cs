@@ -38,8 +38,8 @@ namespace GC_Application
         {
             InitializeComponent();
             
-            // Both loaders open and close the shared conn in turn, so they must not overlap; an
-            // exception before Close leaves it open.
+            // Both loaders open and close the shared conn in turn, so they must not overlap; each
+            // closes it even when an exception stops it.
             DisplayMarchandise();
             Getmarchandise();
         }
@@ -55,10 +55,8 @@ namespace GC_Application
                     // Column 3 is the Amount column of the query; reordering the select columns
                     // changes what gets summed. Empty or DBNull cells convert to 0.
                     total += Convert.ToDouble(datagridMarchandise.Rows[i].Cells[3].Value);
-                    // The label is written inside the loop, so an empty grid leaves the previous
-                    // total showing.
-                    lbtotalvenet.Text = HomeCaisse.devise + " " + total;
                 }
+                lbtotalvenet.Text = HomeCaisse.devise + " " + total;
                     
                 
             }
@@ -73,33 +71,45 @@ namespace GC_Application
         public void Getmarchandise()
         {
             cmbfiltrePro.Items.Clear();
-            conn.Open();
-            cmd = conn.CreateCommand();
-            cmd.CommandType = CommandType.Text;
-            cmd.CommandText = "select nom_pro from Produits";
-            cmd.ExecuteNonQuery();
-            DataTable dt = new DataTable();
-            SQLiteDataAdapter sda = new SQLiteDataAdapter(cmd);
-            sda.Fill(dt);
-            foreach (DataRow dr in dt.Rows)
+            try
             {
-                cmbfiltrePro.Items.Add(dr["nom_pro"].ToString());
+                conn.Open();
+                cmd = conn.CreateCommand();
+                cmd.CommandType = CommandType.Text;
+                cmd.CommandText = "select nom_pro from Produits";
+                cmd.ExecuteNonQuery();
+                DataTable dt = new DataTable();
+                SQLiteDataAdapter sda = new SQLiteDataAdapter(cmd);
+                sda.Fill(dt);
+                foreach (DataRow dr in dt.Rows)
+                {
+                    cmbfiltrePro.Items.Add(dr["nom_pro"].ToString());
+                }
+                cmbfiltrePro.AutoCompleteMode = AutoCompleteMode.Suggest;
+                cmbfiltrePro.AutoCompleteSource = AutoCompleteSource.ListItems;
             }
-            cmbfiltrePro.AutoCompleteMode = AutoCompleteMode.Suggest;
-            cmbfiltrePro.AutoCompleteSource = AutoCompleteSource.ListItems;
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
         }
 
         //affichage marchandise
         void DisplayMarchandise()
         {
-            conn.Open();
-            SQLiteDataAdapter adp = new SQLiteDataAdapter("select nom_pro as Products,prix_achat as Purchasing_price,stock as Inventory,total as Amount from Produits", conn);
-            SQLiteCommandBuilder cmdbuild = new SQLiteCommandBuilder(adp);
-            DataSet ds = new DataSet();
-            adp.Fill(ds);
-            datagridMarchandise.DataSource = ds.Tables[0];
-            conn.Close();
+            try
+            {
+                conn.Open();
+                SQLiteDataAdapter adp = new SQLiteDataAdapter("select nom_pro as Products,prix_achat as Purchasing_price,stock as Inventory,total as Amount from Produits", conn);
+                SQLiteCommandBuilder cmdbuild = new SQLiteCommandBuilder(adp);
+                DataSet ds = new DataSet();
+                adp.Fill(ds);
+                datagridMarchandise.DataSource = ds.Tables[0];
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         private void btnImpri_Click(object sender, EventArgs e)
@@ -129,7 +139,7 @@ namespace GC_Application
             // Clearing the filter text here does not reload the list; DisplayMarchandise above has
             // already restored every product.
             cmbfiltrePro.Text = "";
-            lbtotalvenete.Text = "";
+            lbtotalvenet.Text = "";
         }
 
         private void scrolMarchandise_Scroll(object sender, ScrollEventArgs e)
@@ -168,13 +178,11 @@ namespace GC_Application
         private void cmbfiltrePro_SelectedIndexChanged(object sender, EventArgs e)
         {
             //filtrage marchanise
-            SQLiteCommand cmdr = new SQLiteCommand("select nom_pro as Products,prix_achat as Purchasing_prices,stock as Inventory,total as Amount from Produits where nom_pro=@nom_pro", conn);
+            SQLiteCommand cmdr = new SQLiteCommand("select nom_pro as Products,prix_achat as Purchasing_price,stock as Inventory,total as Amount from Produits where nom_pro=@nom_pro", conn);
             cmdr.Parameters.AddWithValue("@nom_pro", cmbfiltrePro.Text);
             SQLiteDataAdapter adp = new SQLiteDataAdapter(cmdr);
             DataTable dt = new DataTable();
             adp.Fill(dt);
-            // The filtered table names its price column Purchasing_prices, unlike Purchasing_price
-            // in the full list.
             datagridMarchandise.DataSource = dt;
 
         }

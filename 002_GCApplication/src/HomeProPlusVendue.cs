@@ -45,6 +45,7 @@ namespace GC_Application
             }
             catch (Exception ex)
             {
+                conn.Close();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -104,27 +105,33 @@ namespace GC_Application
         public void GetProdPvd()
         {
             comselectproduit.Items.Clear();
-            conn.Open();
-            cmd = conn.CreateCommand();
-            cmd.CommandType = CommandType.Text;
-            cmd.CommandText = "select nom_pro from Produits";
-            cmd.ExecuteNonQuery();
-            DataTable de = new DataTable();
-            SQLiteDataAdapter sda = new SQLiteDataAdapter(cmd);
-            sda.Fill(de);
-            foreach (DataRow drr in de.Rows)
+            try
             {
+                conn.Open();
+                cmd = conn.CreateCommand();
+                cmd.CommandType = CommandType.Text;
+                cmd.CommandText = "select nom_pro from Produits";
+                cmd.ExecuteNonQuery();
+                DataTable de = new DataTable();
+                SQLiteDataAdapter sda = new SQLiteDataAdapter(cmd);
+                sda.Fill(de);
+                foreach (DataRow drr in de.Rows)
+                {
 
-                comselectproduit.Items.Add(drr["nom_pro"].ToString());
+                    comselectproduit.Items.Add(drr["nom_pro"].ToString());
+                }
             }
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
         }
 
         private void comselectproduit_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The grid is filled only by what the selected product matches, so a product with no
             // invoices yields an empty table.
-            SQLiteCommand cm = new SQLiteCommand("select Date as Dates,heure as Heures,Produit as Produits,sum(Quantité) as Qauntités_Vendues from Factures where Produit=@produit group by Date,Produit,heure ORDER BY Qauntités_Vendues DESC", conn);
+            SQLiteCommand cm = new SQLiteCommand("select Date as Dates,heure as Heures,Produit as Produits,sum(Quantité) as Quantités_Vendues from Factures where Produit=@produit group by Date,Produit,heure ORDER BY Quantités_Vendues DESC", conn);
             cm.Parameters.AddWithValue("@produit", comselectproduit.Text);
             SQLiteDataAdapter da = new SQLiteDataAdapter(cm);
 
@@ -174,11 +181,8 @@ namespace GC_Application
                     // Reordering those columns changes what gets totalled. A null or DBNull cell
                     // counts as zero.
                     sum += Convert.ToInt32(datagridProdPdv.Rows[i].Cells[3].Value);
-
-                    // The label is rewritten on every pass, so it ends showing the full total.
-                    // With no rows it keeps its previous text.
-                    lbsommeq.Text = HomeCaisse.devise +" " +  sum.ToString();
                 }
+                lbsommeq.Text = HomeCaisse.devise +" " +  sum.ToString();
             }
             catch (Exception ex)
             {

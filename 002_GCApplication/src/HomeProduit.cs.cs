@@ -114,6 +114,7 @@ namespace GC_Application
             }
             catch (Exception ex)
             {
+                this.conn.Close();
                 int num = (int)MessageBox.Show(ex.Message);
             }
         }
@@ -126,8 +127,7 @@ namespace GC_Application
                 this.cmd.Parameters.AddWithValue("@NOMCAT", (object)this.cmbcat.Text);
                 this.conn.Open();
                 // This executes the select once without using the result. The reader below runs it
-                // again, and the last matching row sets the category id. The reader is not
-                // disposed before Close.
+                // again, and the last matching row sets the category id.
                 this.cmd.ExecuteNonQuery();
                 SQLiteDataReader sqLiteDataReader = this.cmd.ExecuteReader();
                 while (sqLiteDataReader.Read())
@@ -135,10 +135,12 @@ namespace GC_Application
                     string str = sqLiteDataReader["cat_id"].ToString();
                     this.txtcatid.Text = str;
                 }
+                sqLiteDataReader.Close();
                 this.conn.Close();
             }
             catch (Exception ex)
             {
+                this.conn.Close();
                 int num = (int)MessageBox.Show(ex.Message);
             }
         }
@@ -177,14 +179,15 @@ namespace GC_Application
             }
             catch (Exception ex)
             {
+                this.conn.Close();
                 int num = (int)MessageBox.Show(ex.Message);
             }
         }
 
         /// <summary>
         /// Returns true when some grid row has a first cell whose text equals the barcode box
-        /// exactly. It checks only the rows the grid currently holds, so after a name search it
-        /// sees only the filtered rows.
+        /// exactly, or, for rows that a name search has left out of the grid, when Produits holds
+        /// that barcode.
         /// </summary>
         private bool CodeExiste()
         {
@@ -196,6 +199,20 @@ namespace GC_Application
                 {
                     flag = true;
                     break;
+                }
+            }
+            if (!flag && this.txtcodebarre.Text != "")
+            {
+                this.cmd = new SQLiteCommand("select count(*) from Produits where code_barre=@COBR", this.conn);
+                this.cmd.Parameters.AddWithValue("@COBR", (object)this.txtcodebarre.Text);
+                try
+                {
+                    this.conn.Open();
+                    flag = Convert.ToInt64(this.cmd.ExecuteScalar()) > 0;
+                }
+                finally
+                {
+                    this.conn.Close();
                 }
             }
             return flag;
@@ -231,8 +248,8 @@ namespace GC_Application
                     // conversion is left to SQLite's column affinity.
                     sqLiteCommand.Parameters.AddWithValue("@IMG", (object)array);
                     sqLiteCommand.ExecuteNonQuery();
-                    // The success box is shown before Close. Any exception after Open skips Close,
-                    // and the connection stays open, so the next Open call throws.
+                    // The success box is shown before Close. Any exception after Open is caught
+                    // below, where the connection is closed so that the next Open works.
                     int num = (int)MessageBox.Show("Produit ajouter avec succès", "Ajouter", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.conn.Close();
                     this.DisplayProd();
@@ -240,6 +257,7 @@ namespace GC_Application
                 }
                 catch (Exception ex)
                 {
+                    this.conn.Close();
                     int num = (int)MessageBox.Show(ex.Message);
                 }
             }
@@ -286,6 +304,7 @@ namespace GC_Application
                 }
                 catch (Exception ex)
                 {
+                    this.conn.Close();
                     int num3 = (int)MessageBox.Show(ex.Message);
                 }
             }
@@ -314,6 +333,7 @@ namespace GC_Application
                 }
                 catch (Exception ex)
                 {
+                    this.conn.Close();
                     int num3 = (int)MessageBox.Show(ex.Message);
                 }
             }
@@ -348,17 +368,21 @@ namespace GC_Application
             {
                 // The total is purchase price times stock, e.g. 12.5 and "8" give "100". Stock
                 // goes through Convert.ToInt32, so a value such as "8.5" (the KeyPress filter lets
-                // '.' through) throws. The empty catch then leaves the previous total unchanged.
+                // '.' through) throws. The catch then empties the total, so no stale one is saved.
                 // This only runs when the stock text changes, not when the purchase price changes.
                 this.txttotal.Text = (Convert.ToDouble(this.txtprixdachat.Text) * (double)Convert.ToInt32(this.txtstock.Text)).ToString();
             }
             catch
             {
+                this.txttotal.Clear();
             }
         }
 
         private void datagridPro_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // Header cells report index -1.
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
             try
             {
                 if (this.datagridPro.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
@@ -448,6 +472,7 @@ namespace GC_Application
             }
             catch (Exception ex)
             {
+                this.conn.Close();
                 int num = (int)MessageBox.Show(ex.Message);
             }
         }
@@ -510,6 +535,7 @@ namespace GC_Application
             openFileDialog.Filter = "extention|*.jpg; *.png";
             if (openFileDialog.ShowDialog() != DialogResult.OK)
                 return;
+            this.pimage.Image?.Dispose();
             this.pimage.Image = Image.FromFile(openFileDialog.FileName);
         }
 

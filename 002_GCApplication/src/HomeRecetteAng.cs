@@ -41,6 +41,7 @@ namespace GC_Application
             }
             catch (Exception ex)
             {
+                conn.Close();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -54,10 +55,8 @@ namespace GC_Application
                     // Cell 3 is the summed amount column, so the column order in every SELECT on
                     // this screen must keep the amount fourth.
                     somme += Convert.ToDouble(datagrirecette.Rows[i].Cells[3].Value);
-                    // This runs inside the loop, so an empty grid leaves the previous total on the
-                    // label unchanged.
-                    lbtotalrecette.Text = HomeCaisse.devise +" "+ somme.ToString();
                 }
+                lbtotalrecette.Text = HomeCaisse.devise +" "+ somme.ToString();
             }
             catch (Exception ex)
             {

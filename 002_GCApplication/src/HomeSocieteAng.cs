@@ -42,6 +42,7 @@ namespace GC_Application
             }
             catch (Exception ex)
             {
+                con.Close();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -85,6 +86,7 @@ namespace GC_Application
             }
             catch (Exception ex)
             {
+                con.Close();
                 // Failures only show a message; the fields keep their values for another try.
                 MessageBox.Show(ex.Message);
             }

@@ -55,7 +55,7 @@ namespace GC_Application
                     "case when sum(Factures.restestock) + Produits.stock - sum(Factures.quantité) < 0 then 0" +
                     " else sum(Factures.restestock) + Produits.stock - sum(Factures.quantité) end as Stocks," +
                     "sum(quantité) as Quantités,count(produit) as Nombre_Ventes," +
-                    "sum(cast(replace(Factures.total + benéfices,',','.') as float)) as Prix_Total" +
+                    "sum(cast(replace(Factures.total,',','.') as float) + cast(replace(benéfices,',','.') as float)) as Prix_Total" +
                     " from Produits inner join Factures on Produits.pro_id=Factures.produitid group by produit,stock";
                 SQLiteDataAdapter SDA = new SQLiteDataAdapter(Query, conn);
                 SQLiteCommandBuilder SCB = new SQLiteCommandBuilder(SDA);
@@ -66,6 +66,7 @@ namespace GC_Application
             }
             catch (Exception es)
             {
+                conn.Close();
                 MessageBox.Show(es.Message);
             }
 
@@ -109,7 +110,7 @@ namespace GC_Application
                 cmd = new SQLiteCommand("select Produit as Nom,sum(cast(replace(Factures.total,',','.') as float)) as Recettes," +
                        "sum(cast(replace(benéfices,',','.') as float)) as Bénéfices,case when sum(Factures.restestock) + Produits.stock - sum(Factures.quantité) < 0 then 0" +
                        " else sum(Factures.restestock) + Produits.stock - sum(Factures.quantité) end as Stocks,sum(quantité) as Quantités," +
-                       "count(produit) as Nombre_Ventes,sum(cast(replace(Factures.total + benéfices,',','.') as float)) as Prix_Total " +
+                       "count(produit) as Nombre_Ventes,sum(cast(replace(Factures.total,',','.') as float) + cast(replace(benéfices,',','.') as float)) as Prix_Total " +
                        "from Produits inner join Factures on Produits.pro_id=Factures.produitid where produit=@produit" +
                        " group by produit,stock", conn);
                 // The combo text is passed as a parameter, not concatenated into the SQL.
@@ -155,15 +156,15 @@ namespace GC_Application
                         value = 100;
 
                     }
-                    else if (pourcenrecette > 50)
+                    else if (Convert.ToInt32(Bénéfices) > 50)
                     {
                         value = 80;
                     }
-                    else if (pourcenrecette <= 50)
+                    else if (Convert.ToInt32(Bénéfices) <= 50)
                     {
                         value = 40;
                     }
-                    else if (pourcenrecette < 50)
+                    else if (Convert.ToInt32(Bénéfices) < 50)
                     {
                         value = 20;
 
@@ -178,15 +179,15 @@ namespace GC_Application
                         value = 100;
 
                     }
-                    else if (pourcenrecette > 50)
+                    else if (Convert.ToInt32(Total_Price) > 50)
                     {
                         value = 80;
                     }
-                    else if (pourcenrecette <= 50)
+                    else if (Convert.ToInt32(Total_Price) <= 50)
                     {
                         value = 40;
                     }
-                    else if (pourcenrecette < 50)
+                    else if (Convert.ToInt32(Total_Price) < 50)
                     {
                         value = 20;
 
@@ -201,15 +202,15 @@ namespace GC_Application
                         value = 100;
 
                     }
-                    else if (pourcenrecette > 50)
+                    else if (Stock > 50)
                     {
                         value = 80;
                     }
-                    else if (pourcenrecette <= 50)
+                    else if (Stock <= 50)
                     {
                         value = 40;
                     }
-                    else if (pourcenrecette < 50)
+                    else if (Stock < 50)
                     {
                         value = 20;
 
@@ -224,15 +225,15 @@ namespace GC_Application
                         value = 100;
 
                     }
-                    else if (pourcenrecette > 50)
+                    else if (Quantity > 50)
                     {
                         value = 80;
                     }
-                    else if (pourcenrecette <= 50)
+                    else if (Quantity <= 50)
                     {
                         value = 40;
                     }
-                    else if (pourcenrecette < 50)
+                    else if (Quantity < 50)
                     {
                         value = 20;
 
@@ -247,15 +248,15 @@ namespace GC_Application
                         value = 100;
 
                     }
-                    else if (pourcenrecette > 50)
+                    else if (Total_Sale > 50)
                     {
                         value = 80;
                     }
-                    else if (pourcenrecette <= 50)
+                    else if (Total_Sale <= 50)
                     {
                         value = 40;
                     }
-                    else if (pourcenrecette < 50)
+                    else if (Total_Sale < 50)
                     {
                         value = 20;
 
@@ -269,6 +270,7 @@ namespace GC_Application
             }
             catch (Exception a)
             {
+                conn.Close();
                 MessageBox.Show(a.Message);
             }
         }
@@ -308,7 +310,7 @@ namespace GC_Application
             try
             {
                 conn.Open();
-                SQLiteCommand cmd = new SQLiteCommand("select Annee as Year ,sum(cast(replace(Total + Benéfices,',','.') as float)) as Total_Price from Factures where Annee=@annee " +
+                SQLiteCommand cmd = new SQLiteCommand("select Annee as Year ,sum(cast(replace(Total,',','.') as float) + cast(replace(Benéfices,',','.') as float)) as Total_Price from Factures where Annee=@annee " +
                                                 "group by Annee order by Annee", conn);
                 cmd.Parameters.AddWithValue("@annee", Annee);
                 SQLiteDataReader read = cmd.ExecuteReader();
@@ -324,6 +326,7 @@ namespace GC_Application
             }
             catch (Exception se)
             {
+                conn.Close();
                 MessageBox.Show(se.Message);
             }
         }
@@ -354,6 +357,7 @@ namespace GC_Application
             }
             catch (Exception se)
             {
+                conn.Close();
                 MessageBox.Show(se.Message);
             }
         }
