@@ -1,6 +1,5 @@
 using Bunifu.Framework.UI;
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SQLite;
@@ -109,13 +108,13 @@ namespace GC_Application
                 DataTable dataTable = new DataTable();
                 new SQLiteDataAdapter(this.cmd).Fill(dataTable);
                 foreach (DataRow row in dataTable.Rows)
-                    this.cmbcat.Items.Add((object)row["nom_cat"].ToString());
+                    this.cmbcat.Items.Add(row["nom_cat"].ToString());
                 this.conn.Close();
             }
             catch (Exception ex)
             {
                 this.conn.Close();
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -124,7 +123,7 @@ namespace GC_Application
             try
             {
                 this.cmd = new SQLiteCommand("select * from Categories where nom_cat=@NOMCAT", this.conn);
-                this.cmd.Parameters.AddWithValue("@NOMCAT", (object)this.cmbcat.Text);
+                this.cmd.Parameters.AddWithValue("@NOMCAT", this.cmbcat.Text);
                 this.conn.Open();
                 // This executes the select once without using the result. The reader below runs it
                 // again, and the last matching row sets the category id.
@@ -132,8 +131,7 @@ namespace GC_Application
                 SQLiteDataReader sqLiteDataReader = this.cmd.ExecuteReader();
                 while (sqLiteDataReader.Read())
                 {
-                    string str = sqLiteDataReader["cat_id"].ToString();
-                    this.txtcatid.Text = str;
+                    this.txtcatid.Text = sqLiteDataReader["cat_id"].ToString();
                 }
                 sqLiteDataReader.Close();
                 this.conn.Close();
@@ -141,7 +139,7 @@ namespace GC_Application
             catch (Exception ex)
             {
                 this.conn.Close();
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -156,7 +154,7 @@ namespace GC_Application
             this.txtprixvente.Clear();
             this.txtstock.Clear();
             this.txtstockalert.Clear();
-            this.pimage.Image = (Image)null;
+            this.pimage.Image = null;
         }
 
         private void DisplayProd()
@@ -167,20 +165,20 @@ namespace GC_Application
                 // Negative stock is shown as 0 by the CASE expression. The stored value keeps its
                 // sign. This column list must match the one in txtrecherche1_TextChanged so that
                 // cell indexes stay valid after a search.
-                SQLiteDataAdapter selectCommand = new SQLiteDataAdapter("select code_barre as Codes_Barres,nom_pro as Produits,nom_cat as Catégories,prix_achat as Prix_Achats,CASE WHEN stock <= 0 THEN 0 ELSE stock END as Stocks,prix_vente as Prix_Ventes,stock_alert as Stocks_Alerts,image as Photo from Produits", this.conn);
+                SQLiteDataAdapter adapter = new SQLiteDataAdapter("select code_barre as Codes_Barres,nom_pro as Produits,nom_cat as Catégories,prix_achat as Prix_Achats,CASE WHEN stock <= 0 THEN 0 ELSE stock END as Stocks,prix_vente as Prix_Ventes,stock_alert as Stocks_Alerts,image as Photo from Produits", this.conn);
                 // The command builder is created for its side effect on the adapter. The grid is
                 // read-only, so no update commands are issued from it.
-                new SQLiteCommandBuilder(selectCommand);
+                new SQLiteCommandBuilder(adapter);
                 DataSet dataSet = new DataSet();
-                selectCommand.Fill(dataSet);
-                this.datagridPro.DataSource = (object)dataSet.Tables[0];
+                adapter.Fill(dataSet);
+                this.datagridPro.DataSource = dataSet.Tables[0];
                 ((DataGridViewImageColumn)this.datagridPro.Columns[this.datagridPro.Columns.Count - 1]).ImageLayout = DataGridViewImageCellLayout.Stretch;
                 this.conn.Close();
             }
             catch (Exception ex)
             {
                 this.conn.Close();
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -191,31 +189,31 @@ namespace GC_Application
         /// </summary>
         private bool CodeExiste()
         {
-            bool flag = false;
+            bool exists = false;
             for (int index = 0; index < this.datagridPro.Rows.Count; ++index)
             {
                 // Cells[0].Value.ToString() throws if a barcode cell is null.
                 if (this.datagridPro.Rows[index].Cells[0].Value.ToString() == this.txtcodebarre.Text)
                 {
-                    flag = true;
+                    exists = true;
                     break;
                 }
             }
-            if (!flag && this.txtcodebarre.Text != "")
+            if (!exists && this.txtcodebarre.Text != "")
             {
                 this.cmd = new SQLiteCommand("select count(*) from Produits where code_barre=@COBR", this.conn);
-                this.cmd.Parameters.AddWithValue("@COBR", (object)this.txtcodebarre.Text);
+                this.cmd.Parameters.AddWithValue("@COBR", this.txtcodebarre.Text);
                 try
                 {
                     this.conn.Open();
-                    flag = Convert.ToInt64(this.cmd.ExecuteScalar()) > 0;
+                    exists = Convert.ToInt64(this.cmd.ExecuteScalar()) > 0;
                 }
                 finally
                 {
                     this.conn.Close();
                 }
             }
-            return flag;
+            return exists;
         }
 
         private void btnajouter_Click(object sender, EventArgs e)
@@ -233,24 +231,24 @@ namespace GC_Application
                     MemoryStream memoryStream = new MemoryStream();
                     // The image is saved in its original RawFormat so the stored bytes keep the
                     // file's encoding. An image whose raw format has no encoder would throw here.
-                    this.pimage.Image.Save((Stream)memoryStream, this.pimage.Image.RawFormat);
-                    byte[] array = memoryStream.ToArray();
-                    sqLiteCommand.Parameters.AddWithValue("@COBR", (object)this.txtcodebarre.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@N", (object)this.txtproduit.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@CATE", (object)this.cmbcat.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@PRV", (object)this.txtprixvente.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@PRD", (object)this.txtprixdachat.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@ST", (object)this.txtstock.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@STA", (object)this.txtstockalert.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@CATID", (object)this.txtcatid.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@TOL", (object)this.txttotal.Text);
+                    this.pimage.Image.Save(memoryStream, this.pimage.Image.RawFormat);
+                    byte[] imageBytes = memoryStream.ToArray();
+                    sqLiteCommand.Parameters.AddWithValue("@COBR", this.txtcodebarre.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@N", this.txtproduit.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@CATE", this.cmbcat.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@PRV", this.txtprixvente.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@PRD", this.txtprixdachat.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@ST", this.txtstock.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@STA", this.txtstockalert.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@CATID", this.txtcatid.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@TOL", this.txttotal.Text);
                     // Prices, stock and total are bound as the raw text of the boxes. Any numeric
                     // conversion is left to SQLite's column affinity.
-                    sqLiteCommand.Parameters.AddWithValue("@IMG", (object)array);
+                    sqLiteCommand.Parameters.AddWithValue("@IMG", imageBytes);
                     sqLiteCommand.ExecuteNonQuery();
                     // The success box is shown before Close. Any exception after Open is caught
                     // below, where the connection is closed so that the next Open works.
-                    int num = (int)MessageBox.Show("Produit ajouter avec succès", "Ajouter", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Produit ajouter avec succès", "Ajouter", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.conn.Close();
                     this.DisplayProd();
                     this.Effacer();
@@ -258,7 +256,7 @@ namespace GC_Application
                 catch (Exception ex)
                 {
                     this.conn.Close();
-                    int num = (int)MessageBox.Show(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
@@ -269,7 +267,7 @@ namespace GC_Application
         {
             if (this.txtcodebarre.Text == "" || this.txtproduit.Text == "" || (this.txtprixdachat.Text == "" || this.txtprixvente.Text == "") || (this.txtstock.Text == "" || this.txtstockalert.Text == ""))
             {
-                int num1 = (int)MessageBox.Show("Veuillez remplir tout les champs", "les champs vide", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Veuillez remplir tout les champs", "les champs vide", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -279,25 +277,25 @@ namespace GC_Application
                 {
                     this.conn.Open();
                     SQLiteCommand sqLiteCommand = new SQLiteCommand("update Produits set nom_pro=@N, nom_cat=@CATE, prix_vente=@PRV, prix_achat=@PRD, stock=@ST, stock_alert=@STA, cat_id=@CATID,total=@TOL, image=@IMG where code_barre=@COBR ", this.conn);
-                    sqLiteCommand.Parameters.AddWithValue("@N", (object)this.txtproduit.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@CATE", (object)this.cmbcat.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@PRV", (object)this.txtprixvente.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@PRD", (object)this.txtprixdachat.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@ST", (object)this.txtstock.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@STA", (object)this.txtstockalert.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@CATID", (object)this.txtcatid.Text);
-                    sqLiteCommand.Parameters.AddWithValue("@TOL", (object)this.txttotal.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@N", this.txtproduit.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@CATE", this.cmbcat.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@PRV", this.txtprixvente.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@PRD", this.txtprixdachat.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@ST", this.txtstock.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@STA", this.txtstockalert.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@CATID", this.txtcatid.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@TOL", this.txttotal.Text);
                     MemoryStream memoryStream = new MemoryStream();
                     // Changing a product needs a photo, but the empty-field check does not test
                     // pimage, so with no image this throws a NullReferenceException. The catch
                     // reports it.
-                    this.pimage.Image.Save((Stream)memoryStream, this.pimage.Image.RawFormat);
-                    sqLiteCommand.Parameters.AddWithValue("@IMG", (object)memoryStream.ToArray());
+                    this.pimage.Image.Save(memoryStream, this.pimage.Image.RawFormat);
+                    sqLiteCommand.Parameters.AddWithValue("@IMG", memoryStream.ToArray());
                     // The barcode is the row key. Editing the barcode box changes which row is
                     // updated rather than renaming the product.
-                    sqLiteCommand.Parameters.AddWithValue("@COBR", (object)this.txtcodebarre.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@COBR", this.txtcodebarre.Text);
                     sqLiteCommand.ExecuteNonQuery();
-                    int num2 = (int)MessageBox.Show("Produit modifier  avec succès", "Modifier", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Produit modifier  avec succès", "Modifier", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.conn.Close();
                     this.DisplayProd();
                     this.Effacer();
@@ -305,7 +303,7 @@ namespace GC_Application
                 catch (Exception ex)
                 {
                     this.conn.Close();
-                    int num3 = (int)MessageBox.Show(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -314,7 +312,7 @@ namespace GC_Application
         {
             if (this.txtcodebarre.Text == "" || this.txtproduit.Text == "" || (this.txtprixdachat.Text == "" || this.txtprixvente.Text == "") || (this.txtstock.Text == "" || this.txtstockalert.Text == ""))
             {
-                int num1 = (int)MessageBox.Show("Veuillez remplir tout les champs", "les champs vide", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("Veuillez remplir tout les champs", "les champs vide", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -324,9 +322,9 @@ namespace GC_Application
                 {
                     this.conn.Open();
                     SQLiteCommand sqLiteCommand = new SQLiteCommand("delete from Produits where code_barre=@COBR ", this.conn);
-                    sqLiteCommand.Parameters.AddWithValue("@COBR", (object)this.txtcodebarre.Text);
+                    sqLiteCommand.Parameters.AddWithValue("@COBR", this.txtcodebarre.Text);
                     sqLiteCommand.ExecuteNonQuery();
-                    int num2 = (int)MessageBox.Show("Produit supprimer avec succès", "Supprimer", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Produit supprimer avec succès", "Supprimer", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.conn.Close();
                     this.DisplayProd();
                     this.Effacer();
@@ -334,7 +332,7 @@ namespace GC_Application
                 catch (Exception ex)
                 {
                     this.conn.Close();
-                    int num3 = (int)MessageBox.Show(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -370,7 +368,7 @@ namespace GC_Application
                 // goes through Convert.ToInt32, so a value such as "8.5" (the KeyPress filter lets
                 // '.' through) throws. The catch then empties the total, so no stale one is saved.
                 // This only runs when the stock text changes, not when the purchase price changes.
-                this.txttotal.Text = (Convert.ToDouble(this.txtprixdachat.Text) * (double)Convert.ToInt32(this.txtstock.Text)).ToString();
+                this.txttotal.Text = (Convert.ToDouble(this.txtprixdachat.Text) * Convert.ToInt32(this.txtstock.Text)).ToString();
             }
             catch
             {
@@ -403,16 +401,16 @@ namespace GC_Application
                     // every product row has a non-null image blob; a null or DBNull value throws
                     // here and is reported by the catch below.
                     MemoryStream memoryStream = new MemoryStream((byte[])this.datagridPro.Rows[e.RowIndex].Cells[7].Value);
-                    this.pimage.Image = Image.FromStream((Stream)memoryStream);
+                    this.pimage.Image = Image.FromStream(memoryStream);
                 }
                 else
                 {
-                    int num = (int)MessageBox.Show("Veuillez selectionner une colonne !");
+                    MessageBox.Show("Veuillez selectionner une colonne !");
                 }
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -426,7 +424,7 @@ namespace GC_Application
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -439,7 +437,7 @@ namespace GC_Application
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -464,16 +462,16 @@ namespace GC_Application
             {
                 this.conn.Open();
                 // The products at or below their alert level, for the stock-alert panel.
-                SQLiteDataAdapter selectCommand = new SQLiteDataAdapter("select nom_pro as Produits,stock as Stocks,stock_alert as Stocks_Alerts from Produits where stock <= stock_alert", this.conn);
+                SQLiteDataAdapter adapter = new SQLiteDataAdapter("select nom_pro as Produits,stock as Stocks,stock_alert as Stocks_Alerts from Produits where stock <= stock_alert", this.conn);
                 DataTable dataTable = new DataTable();
-                selectCommand.Fill(dataTable);
-                this.datagristock.DataSource = (object)dataTable;
+                adapter.Fill(dataTable);
+                this.datagristock.DataSource = dataTable;
                 this.conn.Close();
             }
             catch (Exception ex)
             {
                 this.conn.Close();
-                int num = (int)MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -492,7 +490,7 @@ namespace GC_Application
         {
             if (this.datagristock.Rows.Count > 0)
             {
-                int num = (int)MessageBox.Show(this.datagristock.Rows.Count.ToString() + " produit(s) en alerte de stock", "Alerte stock", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(this.datagristock.Rows.Count.ToString() + " produit(s) en alerte de stock", "Alerte stock", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -545,11 +543,11 @@ namespace GC_Application
             // Only a trailing % is added, so this matches names that begin with the typed text. An
             // empty box matches every product. The % and _ characters typed by the user act as
             // LIKE wildcards. Fill opens and closes the connection by itself when it is closed.
-            searchCommand.Parameters.AddWithValue("@RECH", (object)(this.txtrecherche1.Text + "%"));
-            SQLiteDataAdapter selectCommand = new SQLiteDataAdapter(searchCommand);
+            searchCommand.Parameters.AddWithValue("@RECH", this.txtrecherche1.Text + "%");
+            SQLiteDataAdapter adapter = new SQLiteDataAdapter(searchCommand);
             DataTable dataTable = new DataTable();
-            selectCommand.Fill(dataTable);
-            this.datagridPro.DataSource = (object)dataTable;
+            adapter.Fill(dataTable);
+            this.datagridPro.DataSource = dataTable;
         }
 
         private void txtResulStock_TextChanged(object sender, EventArgs e)
@@ -573,16 +571,16 @@ namespace GC_Application
             {
                  // The keyboard is started only when no process named after the executable without
                  // ".exe" ("osk") is already running, so repeated clicks do not open more copies.
-                 if (Enumerable.FirstOrDefault<Process>(Enumerable.Where<Process>((IEnumerable<Process>)Process.GetProcesses(), (Func<Process, bool>)(process => process.ProcessName == Path.GetFileNameWithoutExtension(this.OnScreenKeyboadApplication))))== null)
+                 if (Process.GetProcesses().Where(process => process.ProcessName == Path.GetFileNameWithoutExtension(this.OnScreenKeyboadApplication)).FirstOrDefault() == null)
                 {
-                    IntPtr zero = IntPtr.Zero;
-                    bool flag = false;
+                    IntPtr oldValue = IntPtr.Zero;
+                    bool disabled = false;
                     // On a 64-bit OS, file system redirection is turned off before the start, so a
                     // 32-bit process resolves osk.exe in the native system folder. It is switched
                     // back on only if the disable call succeeded. The saved pointer must be passed
                     // back unchanged.
                     if (Environment.Is64BitOperatingSystem)
-                        flag = HomeProduit.Wow64DisableWow64FsRedirection(ref zero);
+                        disabled = HomeProduit.Wow64DisableWow64FsRedirection(ref oldValue);
                     using (Process process = new Process())
                     {
                         process.StartInfo.FileName = this.OnScreenKeyboadApplication;
@@ -592,8 +590,8 @@ namespace GC_Application
                         // catch below. If the start throws, redirection is not restored.
                         process.WaitForInputIdle(2000);
                     }
-                    if (Environment.Is64BitOperatingSystem && flag)
-                        HomeProduit.Wow64RevertWow64FsRedirection(zero);
+                    if (Environment.Is64BitOperatingSystem && disabled)
+                        HomeProduit.Wow64RevertWow64FsRedirection(oldValue);
                 }
             }
             catch
@@ -615,7 +613,7 @@ namespace GC_Application
 
         private void InitializeComponent()
         {
-            this.components = (IContainer)new Container();
+            this.components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(HomeProduit));
             DataGridViewCellStyle gridViewCellStyle1 = new DataGridViewCellStyle();
             DataGridViewCellStyle gridViewCellStyle2 = new DataGridViewCellStyle();
@@ -672,39 +670,39 @@ namespace GC_Application
             ((ISupportInitialize)this.datagristock).BeginInit();
             ((ISupportInitialize)this.pictureBox1).BeginInit();
             this.SuspendLayout();
-            resources.ApplyResources((object)this.label1, "label1");
+            resources.ApplyResources(this.label1, "label1");
             this.label1.ForeColor = Color.White;
             this.label1.Name = "label1";
-            resources.ApplyResources((object)this.label2, "label2");
+            resources.ApplyResources(this.label2, "label2");
             this.label2.ForeColor = Color.White;
             this.label2.Name = "label2";
-            resources.ApplyResources((object)this.label3, "label3");
+            resources.ApplyResources(this.label3, "label3");
             this.label3.ForeColor = Color.White;
             this.label3.Name = "label3";
-            resources.ApplyResources((object)this.label4, "label4");
+            resources.ApplyResources(this.label4, "label4");
             this.label4.ForeColor = Color.White;
             this.label4.Name = "label4";
-            resources.ApplyResources((object)this.label5, "label5");
+            resources.ApplyResources(this.label5, "label5");
             this.label5.ForeColor = Color.White;
             this.label5.Name = "label5";
-            resources.ApplyResources((object)this.txtcodebarre, "txtcodebarre");
+            resources.ApplyResources(this.txtcodebarre, "txtcodebarre");
             this.txtcodebarre.Name = "txtcodebarre";
             this.txtcodebarre.KeyPress += new KeyPressEventHandler(this.txtcodebarre_KeyPress);
-            resources.ApplyResources((object)this.txtproduit, "txtproduit");
+            resources.ApplyResources(this.txtproduit, "txtproduit");
             this.txtproduit.Name = "txtproduit";
-            resources.ApplyResources((object)this.txtprixvente, "txtprixvente");
+            resources.ApplyResources(this.txtprixvente, "txtprixvente");
             this.txtprixvente.Name = "txtprixvente";
             this.txtprixvente.KeyPress += new KeyPressEventHandler(this.txtprixvente_KeyPress);
-            resources.ApplyResources((object)this.txtprixdachat, "txtprixdachat");
+            resources.ApplyResources(this.txtprixdachat, "txtprixdachat");
             this.txtprixdachat.Name = "txtprixdachat";
             this.txtprixdachat.KeyPress += new KeyPressEventHandler(this.txtprixdachat_KeyPress);
-            resources.ApplyResources((object)this.label7, "label7");
+            resources.ApplyResources(this.label7, "label7");
             this.label7.ForeColor = Color.White;
             this.label7.Name = "label7";
-            resources.ApplyResources((object)this.label8, "label8");
+            resources.ApplyResources(this.label8, "label8");
             this.label8.ForeColor = Color.White;
             this.label8.Name = "label8";
-            resources.ApplyResources((object)this.txtstock, "txtstock");
+            resources.ApplyResources(this.txtstock, "txtstock");
             this.txtstock.Name = "txtstock";
             this.txtstock.TextChanged += new EventHandler(this.txtstock_TextChanged);
             this.txtstock.KeyPress += new KeyPressEventHandler(this.txtstock_KeyPress);
@@ -712,7 +710,7 @@ namespace GC_Application
             this.btnajouter.Cursor = Cursors.Hand;
             this.btnajouter.FlatAppearance.BorderSize = 3;
             this.btnajouter.FlatAppearance.MouseOverBackColor = Color.Green;
-            resources.ApplyResources((object)this.btnajouter, "btnajouter");
+            resources.ApplyResources(this.btnajouter, "btnajouter");
             this.btnajouter.ForeColor = Color.White;
             this.btnajouter.Name = "btnajouter";
             this.btnajouter.UseVisualStyleBackColor = false;
@@ -721,26 +719,26 @@ namespace GC_Application
             this.btnmodifier.Cursor = Cursors.Hand;
             this.btnmodifier.FlatAppearance.BorderSize = 3;
             this.btnmodifier.FlatAppearance.MouseOverBackColor = Color.Green;
-            resources.ApplyResources((object)this.btnmodifier, "btnmodifier");
+            resources.ApplyResources(this.btnmodifier, "btnmodifier");
             this.btnmodifier.ForeColor = Color.White;
             this.btnmodifier.Name = "btnmodifier";
             this.btnmodifier.UseVisualStyleBackColor = false;
             this.btnmodifier.Click += new EventHandler(this.btnmodifier_Click);
-            resources.ApplyResources((object)this.cmbcat, "cmbcat");
+            resources.ApplyResources(this.cmbcat, "cmbcat");
             this.cmbcat.FormattingEnabled = true;
             this.cmbcat.Name = "cmbcat";
             this.cmbcat.SelectedIndexChanged += new EventHandler(this.cmbcat_SelectedIndexChanged);
-            resources.ApplyResources((object)this.label6, "label6");
+            resources.ApplyResources(this.label6, "label6");
             this.label6.ForeColor = Color.White;
             this.label6.Name = "label6";
-            resources.ApplyResources((object)this.txtstockalert, "txtstockalert");
+            resources.ApplyResources(this.txtstockalert, "txtstockalert");
             this.txtstockalert.Name = "txtstockalert";
             this.txtstockalert.KeyPress += new KeyPressEventHandler(this.txtstockalert_KeyPress);
             this.btnsupprimer.BackColor = Color.FromArgb(64, 0, 0);
             this.btnsupprimer.Cursor = Cursors.Hand;
             this.btnsupprimer.FlatAppearance.BorderSize = 3;
             this.btnsupprimer.FlatAppearance.MouseOverBackColor = Color.Green;
-            resources.ApplyResources((object)this.btnsupprimer, "btnsupprimer");
+            resources.ApplyResources(this.btnsupprimer, "btnsupprimer");
             this.btnsupprimer.ForeColor = Color.White;
             this.btnsupprimer.Name = "btnsupprimer";
             this.btnsupprimer.UseVisualStyleBackColor = false;
@@ -749,66 +747,66 @@ namespace GC_Application
             this.btnRafraichir.Cursor = Cursors.Hand;
             this.btnRafraichir.FlatAppearance.BorderSize = 3;
             this.btnRafraichir.FlatAppearance.MouseOverBackColor = Color.Green;
-            resources.ApplyResources((object)this.btnRafraichir, "btnRafraichir");
+            resources.ApplyResources(this.btnRafraichir, "btnRafraichir");
             this.btnRafraichir.ForeColor = Color.White;
             this.btnRafraichir.Name = "btnRafraichir";
             this.btnRafraichir.UseVisualStyleBackColor = false;
             this.btnRafraichir.Click += new EventHandler(this.btnRafraichir_Click);
-            resources.ApplyResources((object)this.lbcount, "lbcount");
+            resources.ApplyResources(this.lbcount, "lbcount");
             this.lbcount.ForeColor = Color.Red;
             this.lbcount.Name = "lbcount";
-            resources.ApplyResources((object)this.txtcatid, "txtcatid");
+            resources.ApplyResources(this.txtcatid, "txtcatid");
             this.txtcatid.Name = "txtcatid";
-            resources.ApplyResources((object)this.txttotal, "txttotal");
+            resources.ApplyResources(this.txttotal, "txttotal");
             this.txttotal.Name = "txttotal";
-            this.groupBox2.Controls.Add((Control)this.label14);
-            this.groupBox2.Controls.Add((Control)this.label13);
-            this.groupBox2.Controls.Add((Control)this.button1);
-            this.groupBox2.Controls.Add((Control)this.pimage);
-            this.groupBox2.Controls.Add((Control)this.cmbcat);
-            this.groupBox2.Controls.Add((Control)this.txtcatid);
-            this.groupBox2.Controls.Add((Control)this.txttotal);
-            this.groupBox2.Controls.Add((Control)this.label2);
-            this.groupBox2.Controls.Add((Control)this.label3);
-            this.groupBox2.Controls.Add((Control)this.label4);
-            this.groupBox2.Controls.Add((Control)this.label5);
-            this.groupBox2.Controls.Add((Control)this.label6);
-            this.groupBox2.Controls.Add((Control)this.label7);
-            this.groupBox2.Controls.Add((Control)this.label8);
-            this.groupBox2.Controls.Add((Control)this.txtcodebarre);
-            this.groupBox2.Controls.Add((Control)this.txtproduit);
-            this.groupBox2.Controls.Add((Control)this.txtstock);
-            this.groupBox2.Controls.Add((Control)this.txtprixvente);
-            this.groupBox2.Controls.Add((Control)this.txtprixdachat);
-            this.groupBox2.Controls.Add((Control)this.txtstockalert);
-            resources.ApplyResources((object)this.groupBox2, "groupBox2");
+            this.groupBox2.Controls.Add(this.label14);
+            this.groupBox2.Controls.Add(this.label13);
+            this.groupBox2.Controls.Add(this.button1);
+            this.groupBox2.Controls.Add(this.pimage);
+            this.groupBox2.Controls.Add(this.cmbcat);
+            this.groupBox2.Controls.Add(this.txtcatid);
+            this.groupBox2.Controls.Add(this.txttotal);
+            this.groupBox2.Controls.Add(this.label2);
+            this.groupBox2.Controls.Add(this.label3);
+            this.groupBox2.Controls.Add(this.label4);
+            this.groupBox2.Controls.Add(this.label5);
+            this.groupBox2.Controls.Add(this.label6);
+            this.groupBox2.Controls.Add(this.label7);
+            this.groupBox2.Controls.Add(this.label8);
+            this.groupBox2.Controls.Add(this.txtcodebarre);
+            this.groupBox2.Controls.Add(this.txtproduit);
+            this.groupBox2.Controls.Add(this.txtstock);
+            this.groupBox2.Controls.Add(this.txtprixvente);
+            this.groupBox2.Controls.Add(this.txtprixdachat);
+            this.groupBox2.Controls.Add(this.txtstockalert);
+            resources.ApplyResources(this.groupBox2, "groupBox2");
             this.groupBox2.ForeColor = Color.White;
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.TabStop = false;
-            resources.ApplyResources((object)this.label14, "label14");
+            resources.ApplyResources(this.label14, "label14");
             this.label14.ForeColor = Color.White;
             this.label14.Name = "label14";
-            resources.ApplyResources((object)this.label13, "label13");
+            resources.ApplyResources(this.label13, "label13");
             this.label13.ForeColor = Color.White;
             this.label13.Name = "label13";
             this.button1.BackColor = Color.FromArgb(192, 192, 0);
             this.button1.Cursor = Cursors.Hand;
             this.button1.FlatAppearance.BorderSize = 3;
             this.button1.FlatAppearance.MouseOverBackColor = Color.Green;
-            resources.ApplyResources((object)this.button1, "button1");
+            resources.ApplyResources(this.button1, "button1");
             this.button1.ForeColor = Color.White;
             this.button1.Name = "button1";
             this.button1.UseVisualStyleBackColor = false;
             this.button1.Click += new EventHandler(this.button1_Click);
             this.pimage.BorderStyle = BorderStyle.Fixed3D;
-            resources.ApplyResources((object)this.pimage, "pimage");
+            resources.ApplyResources(this.pimage, "pimage");
             this.pimage.Name = "pimage";
             this.pimage.TabStop = false;
             this.datagridPro.AllowUserToAddRows = false;
             this.datagridPro.AllowUserToDeleteRows = false;
             gridViewCellStyle1.BackColor = Color.White;
             this.datagridPro.AlternatingRowsDefaultCellStyle = gridViewCellStyle1;
-            resources.ApplyResources((object)this.datagridPro, "datagridPro");
+            resources.ApplyResources(this.datagridPro, "datagridPro");
             this.datagridPro.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.datagridPro.BackgroundColor = Color.White;
             this.datagridPro.BorderStyle = BorderStyle.None;
@@ -851,23 +849,23 @@ namespace GC_Application
             this.datagridPro.RowTemplate.Height = 40;
             this.datagridPro.CellClick += new DataGridViewCellEventHandler(this.datagridPro_CellClick);
             this.datagridPro.RowsAdded += new DataGridViewRowsAddedEventHandler(this.datagridPro_RowsAdded);
-            resources.ApplyResources((object)this.scrolPro, "scrolPro");
+            resources.ApplyResources(this.scrolPro, "scrolPro");
             this.scrolPro.Name = "scrolPro";
             this.scrolPro.Scroll += new ScrollEventHandler(this.scrolPro_Scroll);
-            resources.ApplyResources((object)this.panel2, "panel2");
+            resources.ApplyResources(this.panel2, "panel2");
             this.panel2.BackColor = Color.FromArgb(128, 128, 255);
-            this.panel2.Controls.Add((Control)this.datagridPro);
-            this.panel2.Controls.Add((Control)this.scrolPro);
+            this.panel2.Controls.Add(this.datagridPro);
+            this.panel2.Controls.Add(this.scrolPro);
             this.panel2.Name = "panel2";
             this.bunifuElipse1.ElipseRadius = 20;
-            this.bunifuElipse1.TargetControl = (Control)this.panel2;
+            this.bunifuElipse1.TargetControl = this.panel2;
             this.bunifuElipse2.ElipseRadius = 30;
-            this.bunifuElipse2.TargetControl = (Control)this.datagridPro;
+            this.bunifuElipse2.TargetControl = this.datagridPro;
             this.datagristock.AllowUserToAddRows = false;
             this.datagristock.AllowUserToDeleteRows = false;
             gridViewCellStyle5.BackColor = Color.White;
             this.datagristock.AlternatingRowsDefaultCellStyle = gridViewCellStyle5;
-            resources.ApplyResources((object)this.datagristock, "datagristock");
+            resources.ApplyResources(this.datagristock, "datagristock");
             this.datagristock.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.datagristock.BackgroundColor = Color.LightGray;
             this.datagristock.BorderStyle = BorderStyle.None;
@@ -909,42 +907,42 @@ namespace GC_Application
             this.datagristock.CellFormatting += new DataGridViewCellFormattingEventHandler(this.datagristock_CellFormatting);
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
             this.timer2.Tick += new EventHandler(this.timer2_Tick);
-            resources.ApplyResources((object)this.label12, "label12");
+            resources.ApplyResources(this.label12, "label12");
             this.label12.ForeColor = Color.White;
             this.label12.Name = "label12";
             this.button2.BackColor = Color.FromArgb(128, 128, 255);
             this.button2.FlatAppearance.BorderSize = 3;
             this.button2.FlatAppearance.MouseOverBackColor = Color.Green;
-            resources.ApplyResources((object)this.button2, "button2");
+            resources.ApplyResources(this.button2, "button2");
             this.button2.Name = "button2";
             this.button2.UseVisualStyleBackColor = false;
             this.button2.Click += new EventHandler(this.button2_Click);
-            resources.ApplyResources((object)this.label9, "label9");
+            resources.ApplyResources(this.label9, "label9");
             this.label9.ForeColor = Color.White;
             this.label9.Name = "label9";
-            resources.ApplyResources((object)this.txtrecherche1, "txtrecherche1");
+            resources.ApplyResources(this.txtrecherche1, "txtrecherche1");
             this.txtrecherche1.Name = "txtrecherche1";
             this.txtrecherche1.TextChanged += new EventHandler(this.txtrecherche1_TextChanged);
-            resources.ApplyResources((object)this.pictureBox1, "pictureBox1");
+            resources.ApplyResources(this.pictureBox1, "pictureBox1");
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.TabStop = false;
-            resources.ApplyResources((object)this, "$this");
+            resources.ApplyResources(this, "$this");
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(49, 64, 82);
-            this.Controls.Add((Control)this.button2);
-            this.Controls.Add((Control)this.pictureBox1);
-            this.Controls.Add((Control)this.txtrecherche1);
-            this.Controls.Add((Control)this.datagristock);
-            this.Controls.Add((Control)this.panel2);
-            this.Controls.Add((Control)this.label9);
-            this.Controls.Add((Control)this.groupBox2);
-            this.Controls.Add((Control)this.label12);
-            this.Controls.Add((Control)this.lbcount);
-            this.Controls.Add((Control)this.btnRafraichir);
-            this.Controls.Add((Control)this.label1);
-            this.Controls.Add((Control)this.btnajouter);
-            this.Controls.Add((Control)this.btnmodifier);
-            this.Controls.Add((Control)this.btnsupprimer);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.txtrecherche1);
+            this.Controls.Add(this.datagristock);
+            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.label12);
+            this.Controls.Add(this.lbcount);
+            this.Controls.Add(this.btnRafraichir);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.btnajouter);
+            this.Controls.Add(this.btnmodifier);
+            this.Controls.Add(this.btnsupprimer);
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "HomeProduit";
             this.Load += new EventHandler(this.HomeProduit_Load);
