@@ -52,7 +52,7 @@ namespace Bunifu.Reports
             using (Bitmap b = new Bitmap(control.Width, control.Height))
             {
                 control.DrawToBitmap(b, new Rectangle(0, 0, b.Width, b.Height));
-                AddImage((Image)b, props, Target);
+                AddImage(b, props, Target);
             }
         }
         #region Creation
@@ -330,12 +330,12 @@ namespace Bunifu.Reports
 
         string _Format(string data)
         {
-            string hello = data.Trim().ToLower().Replace(",", "").Replace("</", "<").Replace("<b>", "").Replace("<i>", "").Replace("<h1>", "").Replace("<h2>", "").Replace("<h3>", "").Replace("<h4>", "").Replace("<h5>", "").Replace("<h6>", "").Trim();
+            string text = data.Trim().ToLower().Replace(",", "").Replace("</", "<").Replace("<b>", "").Replace("<i>", "").Replace("<h1>", "").Replace("<h2>", "").Replace("<h3>", "").Replace("<h4>", "").Replace("<h5>", "").Replace("<h6>", "").Trim();
             try
             {
-                if ((double.Parse(hello) >= 0) || (double.Parse(hello) <= 0) || (double.Parse(hello) >= 0) || (double.Parse(hello) <= 0))
+                if ((double.Parse(text) >= 0) || (double.Parse(text) <= 0) || (double.Parse(text) >= 0) || (double.Parse(text) <= 0))
                 {
-                    return String.Format("{0:n0}", double.Parse(hello));
+                    return String.Format("{0:n0}", double.Parse(text));
                 }
             }
             catch (Exception)
@@ -345,49 +345,49 @@ namespace Bunifu.Reports
         }
         public static string Format2(string data)
         {
-            string hello = data.Replace(" ", "&nbsp;").Replace(",", "").Trim();
+            string text = data.Replace(" ", "&nbsp;").Replace(",", "").Trim();
             try
             {
-                if ((double.Parse(hello) >= 0) || (double.Parse(hello) >= 0))
+                if ((double.Parse(text) >= 0) || (double.Parse(text) >= 0))
                 {
-                    hello = String.Format("{0:n0}", double.Parse(hello));
+                    text = String.Format("{0:n0}", double.Parse(text));
                 }
             }
             catch (Exception)
             {
             }
-            return hello;
+            return text;
         }
         public static string FormatAlign(string data)
         {
-            string hello = data.Replace(" ", "&nbsp;").Replace(",", "").Trim();
+            string text = data.Replace(" ", "&nbsp;").Replace(",", "").Trim();
             try
             {
-                if ((double.Parse(hello) >= 0) || (double.Parse(hello) >= 0))
+                if ((double.Parse(text) >= 0) || (double.Parse(text) >= 0))
                 {
-                    hello = "<div style='float:right'>" + String.Format("{0:n0}", double.Parse(hello)) + "</div>";
+                    text = "<div style='float:right'>" + String.Format("{0:n0}", double.Parse(text)) + "</div>";
                 }
             }
             catch (Exception)
             {
             }
-            return hello;
+            return text;
         }
 
         public static string Format(double NO)
         {
-            string hello = "";
+            string text = "";
             try
             {
                 if ((NO >= 0) || (NO < 0))
                 {
-                    hello = String.Format("{0:n0}", NO);
+                    text = String.Format("{0:n0}", NO);
                 }
             }
             catch (Exception)
             {
             }
-            return hello;
+            return text;
         }
         #endregion
 
@@ -440,11 +440,11 @@ namespace Bunifu.Reports
             }
             if (File.Exists(ExeFile))
             {
-                using (Process foo = Process.Start(ExeFile, filename))
+                using (Process viewer = Process.Start(ExeFile, filename))
                 {
                     if (WaitForExit)
                     {
-                        foo.WaitForExit();
+                        viewer.WaitForExit();
                     }
                 }
             }

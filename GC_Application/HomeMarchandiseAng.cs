@@ -126,8 +126,7 @@ namespace GC_Application
             print.HeaderCellAlignment = StringAlignment.Near;
             // The footer reuses whatever total was last calculated; printing before Calculate
             // gives an empty total.
-            string total1 = lbtotalvenet.Text;
-            print.Footer = "TOTAL : " + total1 ;
+            print.Footer = "TOTAL : " + lbtotalvenet.Text;
             print.FooterSpacing = 15;
             print.PrintPreviewDataGridView(datagridMarchandise);
         }
